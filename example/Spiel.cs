@@ -12,9 +12,9 @@ SceneManager.scenes.Add(() =>
     SceneManager.objects.Clear();
     var kamera = new GameObject("Kamera");
     kamera.GetComponent<Transform>().position = Vector3.forward * -10f;
-    var dead = new GameObject("GameOver", typeof(GameOverScreen));
+    var dead = new GameObject("GameOver", typeof(AudioSource), typeof(GameOverScreen));
     dead.SetActive(false);
-    var schiff = new GameObject("Schiff", typeof(Rigidbody2D), typeof(Collider2D), typeof(AudioSource), typeof(Steuerung)).GetComponent<Steuerung>();
+    var schiff = new GameObject("Schiff", typeof(Rigidbody2D), typeof(Collider2D), typeof(Steuerung)).GetComponent<Steuerung>();
     schiff.kamera = kamera;
     schiff.explosion = explosion;
     schiff.dead = dead;
@@ -42,5 +42,5 @@ while (Console.ReadLine() is { } line)
         SceneManager.Frame();
     }
     var shown = SceneManager.objects.Where(o => o.activeSelf && o.GetComponent<Image>()?.enabled != false);
-    Console.WriteLine(string.Join(" ", shown.Select(o => $"{o.name}{o.GetComponent<Rigidbody2D>()?.GetComponent<Transform>().position:0.0}{o.GetComponent<Text>()?.text}")));
+    Console.WriteLine(string.Join(" ", shown.Select(o => $"{o.name}{o.GetComponent<Rigidbody2D>()?.GetComponent<Transform>().position:0.0}{o.GetComponent<Text>()?.text}{(o.GetComponent<AudioSource>()?.isPlaying == true ? "♪" : "")}")));
 }

@@ -51,7 +51,7 @@ public class Steuerung : MonoBehaviour
             {
                 Destroy(gameObject);
                 dead.SetActive(true);
-                GetComponent<AudioSource>().Play();
+                dead.GetComponent<AudioSource>().Play();
             }
         }
     }
